@@ -1,4 +1,6 @@
+using Newtonsoft.Json;
 using System;
+using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 
@@ -167,6 +169,82 @@ namespace AwardCertificateWinForm
                 writer.Write(Stream, 0, Stream.Length);
                 writer.Flush();
             }
+        }
+    }
+
+    static class HttpHelper
+    {
+        /// <summary>
+        /// POST JSON,返回结果按JSON解析
+        /// </summary>
+        public static bool SubmitJson<T, TResult>(Uri uri, T post, out TResult result)
+        {
+            return _Submit(new HttpDataRes(uri.AbsoluteUri, JsonConvert.SerializeObject(post)), out result);
+        }
+
+        /// <summary>
+        /// GET,返回结果按JSON解析
+        /// </summary>
+        public static bool SubmitGetData<TResult>(Uri uri, out TResult result)
+        {
+            return _Submit(new HttpDataRes(uri.AbsoluteUri, null), out result);
+        }
+
+        /// <summary>
+        /// 请求数据流,post为null时GET
+        /// </summary>
+        public static HttpStreamRes GetStream(string uri, string post = null)
+        {
+            var res = new HttpStreamRes();
+            try
+            {
+                var request = (HttpWebRequest)WebRequest.Create(uri);
+                if (post != null)
+                {
+                    var body = System.Text.Encoding.UTF8.GetBytes(post);
+                    request.Method = "POST";
+                    request.ContentType = "application/json; charset=utf-8";
+                    using (var stream = request.GetRequestStream())
+                    {
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+
+                using (var response = (HttpWebResponse)request.GetResponse())
+                using (var memory = new MemoryStream())
+                {
+                    response.GetResponseStream().CopyTo(memory);
+                    res.StatusCode = response.StatusCode;
+                    res.ContentType = response.ContentType;
+                    res.Stream = memory.ToArray();
+                }
+            }
+            catch (Exception ex)
+            {
+                res.Error = ex;
+            }
+            return res;
+        }
+
+        private static bool _Submit<TResult>(HttpDataRes data, out TResult result)
+        {
+            result = default(TResult);
+            var res = GetStream(data.Uri, data.Post);
+            if (res.Error != null)
+            {
+                return false;
+            }
+
+            data.Content = res.Stream;
+            try
+            {
+                result = JsonConvert.DeserializeObject<TResult>(data.GetStr());
+            }
+            catch (JsonException)
+            {
+                return false;
+            }
+            return result != null;
         }
     }
 }

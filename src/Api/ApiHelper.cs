@@ -1,11 +1,22 @@
 using AwardCertificateWinForm.Helper;
 using AwardCertificateWinForm.Result;
 using System;
+using System.Configuration;
 
 namespace AwardCertificateWinForm.Api
 {
     class ApiHelper
     {
+        /// <summary>
+        /// 服务地址,见App.config
+        /// </summary>
+        internal static string ApiHost = ConfigurationManager.AppSettings["ApiHost"];
+
+        protected static Uri GetApiUri(string path)
+        {
+            return new Uri(new Uri(ApiHost), path);
+        }
+
         /// <summary>
         /// Unauthorized variant: it neither appends accreditId nor calls AccreditOverdue. It
         /// returns false with a fixed message on transport failure, or with the service's errmsg
