@@ -70,7 +70,8 @@ namespace AwardCertificateWinForm
                 {
                     while (_Forms.Count > 1)
                     {
-                        _Forms.Pop().Close();
+                        // 提示框显示时Close不起作用,所以直接释放窗体
+                        _Forms.Pop().Dispose();
                     }
                     login.Show();
                 }));
