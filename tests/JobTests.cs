@@ -14,10 +14,11 @@ namespace AwardCertificateWinForm.Tests
     {
         public void Dispose()
         {
-            // Newest first, so every form leaves StateManage's stack.
+            // Newest first, so every form leaves StateManage's stack; a message box shown by a
+            // worker thread is closed on that thread.
             foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToArray())
             {
-                form.Close();
+                form.Invoke(new Action(form.Close));
             }
             Program.StateManage.AccreditId = null;
         }
@@ -100,7 +101,7 @@ namespace AwardCertificateWinForm.Tests
             var form = new DownAward(new QueryAward() { ActivityId = 1 }, dir);
             form.Show();
             var progress = StubFixture.Find<Label>(form, 1);
-            StubFixture.WaitFor(() => progress.Text.StartsWith("0/105 "));
+            StubFixture.WaitFor(() => progress.Text.StartsWith("0/105 ") && Application.OpenForms.Count == 2);
 
             Assert.Equal(105, Directory.GetFiles(dir, "*.pdf").Length);
             Assert.Equal("kept", File.ReadAllText(Path.Combine(dir, "A1001.pdf")));

@@ -29,7 +29,9 @@ namespace AwardCertificateWinForm.Tests
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
             });
+            _Server.BeginErrorReadLine();
             _Server.StandardOutput.ReadLine();
             ApiHelper.ApiHost = $"http://127.0.0.1:{port}/";
         }
