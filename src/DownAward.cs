@@ -53,6 +53,12 @@ namespace AwardCertificateWinForm
             var errorNum = 0;
             _AwardList.ForEach(a =>
             {
+                // Closing the form cancels the token: the awards left are skipped.
+                if (_CancelToken.IsCancellationRequested)
+                {
+                    return;
+                }
+
                 // Files are named by AwardNum. An existing file is not fetched again but still
                 // counts as done.
                 var path = Path.Combine(_SaveDir, $"{a.AwardNum}.pdf");
@@ -76,9 +82,17 @@ namespace AwardCertificateWinForm
                 }
 
                 Interlocked.Decrement(ref _SurplusNum);
+                if (_CancelToken.IsCancellationRequested)
+                {
+                    return;
+                }
                 Invoke(new System.Action(_ShowProgress));
                 Thread.Sleep(100);
             });
+            if (_CancelToken.IsCancellationRequested)
+            {
+                return;
+            }
             MessageBox.Show($"下载完成,成功下载：{_AwardList.Count - errorNum}个奖状,失败：{errorNum}个!");
         }
 

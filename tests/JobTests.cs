@@ -106,6 +106,18 @@ namespace AwardCertificateWinForm.Tests
             Assert.Equal(105, Directory.GetFiles(dir, "*.pdf").Length);
             Assert.Equal("kept", File.ReadAllText(Path.Combine(dir, "A1001.pdf")));
             Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(dir, "A1105.pdf")));
+
+            // Closing mid-download stops the loop without a fault or a summary.
+            dir = Path.Combine(dir, "closed");
+            Directory.CreateDirectory(dir);
+            form = new DownAward(new QueryAward() { ActivityId = 1 }, dir);
+            form.Show();
+            var task = (System.Threading.Tasks.Task)typeof(DownAward).GetField("_Task", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            StubFixture.WaitFor(() => Directory.GetFiles(dir).Length > 0);
+            form.Close();
+            StubFixture.WaitFor(() => task.IsCompleted);
+            Assert.False(task.IsFaulted);
+            Assert.True(Directory.GetFiles(dir).Length < 105);
         }
 
         [Fact]
