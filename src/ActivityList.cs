@@ -36,10 +36,8 @@ namespace AwardCertificateWinForm
         private void Activity_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             //时间格式
-            if (e.ColumnIndex == 2 || e.ColumnIndex == 3)
+            if (e.ColumnIndex == BeginDate.Index || e.ColumnIndex == EndDate.Index)
             {
-                // Indexes 2 and 3 are BeginDate and EndDate in the designer's column order, so
-                // reordering the columns shifts this formatting onto other cells.
                 e.Value = Convert.ToDateTime(e.Value).ToString("yyyy年MM月dd日");
             }
         }
