@@ -128,7 +128,7 @@ namespace AwardCertificateWinForm
             // dividing by zero.
             if (surplus == 0 && down == 0)
             {
-                this.label2.Text = $@"下载准备中,请稍后....";
+                this.label2.Text = "下载准备中,请稍后....";
                 return;
             }
 
